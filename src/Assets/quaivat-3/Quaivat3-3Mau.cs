@@ -1,0 +1,64 @@
+using UnityEngine;
+
+public class Quaivat3Red : MonoBehaviour 
+{
+	int a; 
+	public GameObject chan1, chan2,exquaivat,danenemy5;
+	public Material colorYellow,colorBlue;
+
+	void Start () 
+	{
+		a = 3; 
+	}
+
+	void Update ()
+	{
+		if(a == 2)
+		{
+			this.gameObject.GetComponent<Renderer> ().material = colorYellow; 
+			chan1.GetComponent<Renderer> ().material = colorYellow;
+			chan2.GetComponent<Renderer> ().material = colorYellow;
+		}
+		if(a == 1)
+		{
+			this.gameObject.GetComponent<Renderer> ().material = colorBlue; 
+			chan1.GetComponent<Renderer> ().material = colorBlue;
+			chan2.GetComponent<Renderer> ().material = colorBlue;
+		}
+	}
+
+	void OnTriggerEnter(Collider col)
+	{
+		if (col.tag == "dbomb") 
+		{  
+			Destroy (this.gameObject);
+			OperaSystem.score +=30;
+			SoundSource.playaudio.exmedAudio();
+			Instantiate(exquaivat,this.transform.position,Quaternion.identity);
+		}
+
+		if (col.tag == "d3") 
+		{
+			a--;
+			if(a <= 0)
+			{  
+				Destroy (this.gameObject);
+				OperaSystem.score +=30;
+				SoundSource.playaudio.exmedAudio();
+				Instantiate(exquaivat,this.transform.position,Quaternion.identity);
+			}
+		}
+		if (col.tag == "d1") 
+		{  
+			Destroy (col.gameObject);
+			a--;
+			if(a <= 0)
+			{  
+				Destroy (this.gameObject);
+				OperaSystem.score +=30;
+				SoundSource.playaudio.exmedAudio();
+				Instantiate(exquaivat,this.transform.position,Quaternion.identity);
+			}
+		}
+	}
+}
