@@ -21,6 +21,7 @@ public static bool finish;
 	void Start () {
 	
 		finish = false;
+		score = 0;
 		opera =  true;
 	}
 	

@@ -62,6 +62,7 @@ public class FinalUFO : MonoBehaviour {
 				SoundSource.playaudio.exbigAudio ();
 				Instantiate (exbig, transform.position, Quaternion.identity);
 				RandomEnemy.a = 6;
+				OperaSystem.finish = true;
 				Instantiate (score000, transform.position, Quaternion.identity);
 			}
 				}
@@ -74,6 +75,7 @@ public class FinalUFO : MonoBehaviour {
 				SoundSource.playaudio.exbigAudio ();
 								Instantiate (exbig, transform.position, Quaternion.identity);
 				RandomEnemy.a = 6;
+				OperaSystem.finish = true;
 				Instantiate (score000, transform.position, Quaternion.identity);
 						}
 				}
