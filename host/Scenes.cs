@@ -142,10 +142,10 @@ public static class Scenes
 		r.qv3operaYellow = Quaivat3Opera(Quaivat3<Quaivat3Yellow>());
 		r.qv3operaRed = Quaivat3Opera(Quaivat3<Quaivat3Red>());
 		r.qv3operaPurple = Quaivat3Opera(Quaivat3<Quaivat3Purple>());
-		r.semiUFO1 = SemiUFO("semiUFO1", 30);
-		r.semiUFO13 = SemiUFO("semiUFO13", 40);
-		r.semiUFO2 = SemiUFO("semiUFO2", 50);
-		r.semiUFO23 = SemiUFO("semiUFO23", 60);
+		r.semiUFO1 = SemiUFO("semiUFO1", 30, 2);
+		r.semiUFO13 = SemiUFO("semiUFO13", 40, 3);
+		r.semiUFO2 = SemiUFO("semiUFO2", 50, 4);
+		r.semiUFO23 = SemiUFO("semiUFO23", 60, 5);
 		r.finalUFO = FinalUFO(r);
 		r.bnThienthach = Formation<BNThienThach>(q => q.star = Star(), -2f, 0f, 2f);
 		r.bnQuaivat1opera = Formation<BNQuaivat1>(q => {
@@ -297,13 +297,15 @@ public static class Scenes
 		return carrier.gameObject;
 	}
 
-	static GameObject SemiUFO(string name, int hp)
+	// A stage boss: its hit points, and the stage that its death starts.
+	static GameObject SemiUFO(string name, int hp, int stage)
 	{
 		GameObject g = Prefab(Thing(name, "qv", Quaternion.identity, 1f));
 		g.GetComponent<BoxCollider>().size = new Vector3(3f, 1.5f, 1f);
 		g.AddComponent<Renderer>();
 		SemiUFO boss = Add<SemiUFO>(g);
 		boss.hp = hp;
+		boss.stage = stage;
 		boss.exbig = ExBig();
 		boss.danenemy6 = Shot<DanEnemy6>("DanEnemy6", "dane", Quaternion.identity);
 		Diabay12OperaPlayer saucer = Add<Diabay12OperaPlayer>(Prefab(Make("Diabay12OperaPlayer")));

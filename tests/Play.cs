@@ -50,6 +50,11 @@ static class Play
 		return Engine.Live().Sum(g => g.GetComponents<T>().Length);
 	}
 
+	public static int Count(string script)
+	{
+		return Engine.Live().SelectMany(g => g.GetComponents<MonoBehaviour>()).Count(m => m.GetType().Name == script);
+	}
+
 	public static List<string> Texts()
 	{
 		return Engine.Live().SelectMany(g => g.GetComponents<GUIText>()).Where(t => t.enabled).Select(t => t.text).ToList();

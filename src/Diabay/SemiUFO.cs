@@ -5,6 +5,7 @@ public class SemiUFO : MonoBehaviour {
 	public GameObject danenemy6;
 	public GameObject diabay12operaPlayer;
 	public int hp;
+	public int stage;
 	GameObject gPlayer;
 	float a;
 	bool opera;
@@ -41,7 +42,7 @@ public class SemiUFO : MonoBehaviour {
 			OperaSystem.score += 500;
 			SoundSource.playaudio.exbigAudio ();
 			Instantiate (exbig, transform.position, Quaternion.identity);
-			RandomEnemy.a++;
+			RandomEnemy.a = stage;
 			RandomEnemy.opera = true;
 		}
 	}
