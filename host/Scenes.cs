@@ -121,8 +121,7 @@ public static class Scenes
 		r.diabay2opera = Diabay2Opera();
 		r.thienthach1 = ThienThach(1f);
 		r.thienthach3 = ThienThach(1.5f);
-		r.diabay3opera = Mover<Diabay3Opera>(Quaternion.identity);
-		Diabay3(r.diabay3opera.GetComponent<Diabay3Opera>());
+		r.diabay3opera = Diabay3Opera();
 		r.qv1operaBlue = Quaivat1Opera(Body<Quaivat1Blue>());
 		r.qv1operaYellow = Quaivat1Opera(Body<Quaivat1Yellow>());
 		r.qv1operaRed = Quaivat1Opera(Body<Quaivat1Red>());
@@ -211,11 +210,13 @@ public static class Scenes
 		return body;
 	}
 
-	static void Diabay3(Diabay3Opera o)
+	static GameObject Diabay3Opera()
 	{
+		Diabay3Opera o = Mover<Diabay3Opera>(Quaternion.identity).GetComponent<Diabay3Opera>();
 		o.diabay3 = Body<Diabay3>();
 		o.a = Prefab(Make("a"));
 		o.danenemy2 = DanEnemy2(0f);
+		return o.gameObject;
 	}
 
 	static GameObject ThienThach(float size)
@@ -243,9 +244,9 @@ public static class Scenes
 
 	static GameObject Quaivat3Opera(GameObject body)
 	{
-		GameObject g = Mover<Quaivat3Opera>(down);
-		g.GetComponent<Quaivat3Opera>().quaivat3 = body;
-		return g;
+		Quaivat3Opera o = Mover<Quaivat3Opera>(down).GetComponent<Quaivat3Opera>();
+		o.quaivat3 = body;
+		return o.gameObject;
 	}
 
 	// A Quaivat3 body with its beam, a child DanEnemy5 whose animation starts off.

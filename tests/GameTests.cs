@@ -43,20 +43,24 @@ public class GameTests
 		Assert.True(Play.Count<Diabay1Opera>() > 0);
 	}
 
-	[Fact]
-	public void AKilledFormationDropsAStarThatSetsTheWeaponFor15s()
+	// The star is yellow, then white from 1.35 s, then red from 2.55 s: the higher it drops, the later it is caught.
+	[Theory]
+	[InlineData(-2.5f, 2, "Dan2")]
+	[InlineData(0f, 3, "Dan3")]
+	[InlineData(2.5f, 4, "Dan4")]
+	public void AKilledFormationDropsAStarWhoseColourSetsTheWeaponFor15s(float height, int weapon, string shot)
 	{
 		Play.StartGame();
-		Play.Spawn(Play.Enemies.bnThienthach, 0f, -2.5f);
-		Play.Spawn(Play.Dbomb, 0f, -2.5f);
+		Play.Spawn(Play.Enemies.bnThienthach, 0f, height);
+		Play.Spawn(Play.Dbomb, 0f, height);
 		Play.Run("wait 0.1");
 		Assert.Equal(30, OperaSystem.score);
 		Assert.Equal(2f, Play.Live<Star>().transform.position.x);
-		Play.Run("hold RightArrow 0.2", "wait 1");
+		Play.Run("hold RightArrow 0.2", "wait 3.5");
 		Assert.Equal(0, Play.Count<Star>());
-		Assert.Equal(2, Player.dan1234);
+		Assert.Equal(weapon, Player.dan1234);
 		Play.Run("press UpArrow");
-		Assert.Equal(1, Play.Count<Dan2>());
+		Assert.Equal(1, Play.Count(shot));
 		Play.Run("hold RightArrow 0.6", "wait 15");
 		Assert.Equal(1, Player.dan1234);
 	}
