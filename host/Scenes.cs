@@ -146,12 +146,12 @@ public static class Scenes
 		r.semiUFO2 = SemiUFO("semiUFO2", 50, 4);
 		r.semiUFO23 = SemiUFO("semiUFO23", 60, 5);
 		r.finalUFO = FinalUFO(r);
-		r.bnThienthach = Formation<BNThienThach>(q => q.star = Star(), -2f, 0f, 2f);
-		r.bnQuaivat1opera = Formation<BNQuaivat1>(q => {
+		r.bnThienthach = Formation<BNThienThach>(true, q => q.star = Star(), -2f, 0f, 2f);
+		r.bnQuaivat1opera = Formation<BNQuaivat1>(true, q => {
 			q.star = Star();
 			q.danenemy4 = DanEnemy4(90f);
 		}, -2f, 0f, 2f);
-		r.bnQuaivat2opera = Formation<BNQuaivatLeftRight>(q => {
+		r.bnQuaivat2opera = Formation<BNQuaivatLeftRight>(false, q => {
 			q.star = Star();
 			q.quaivat2 = Body<Quaivat2Blue>();
 			q.danenemy3 = DanEnemy3();
@@ -350,13 +350,15 @@ public static class Scenes
 		return o.gameObject;
 	}
 
-	// An empty group, cleared after a while, of scripted members that drop a star when all are killed.
-	static GameObject Formation<T>(System.Action<T> set, params float[] xs) where T : MonoBehaviour, new()
+	// An empty group, cleared after a while, of members that drop a star when all are killed:
+	// enemy bodies themselves, or movers of bodies of their own.
+	static GameObject Formation<T>(bool bodies, System.Action<T> set, params float[] xs) where T : MonoBehaviour, new()
 	{
 		GameObject group = Prefab(Make("BN" + typeof(T).Name));
 		Add<DestroyBN>(group);
 		foreach (float x in xs) {
-			set(Add<T>(Child(Thing(typeof(T).Name, "qv", Quaternion.identity, 1f), group, x, 0f)));
+			GameObject member = bodies ? Thing(typeof(T).Name, "qv", Quaternion.identity, 1f) : Make(typeof(T).Name);
+			set(Add<T>(Child(member, group, x, 0f)));
 		}
 		return group;
 	}

@@ -11,11 +11,14 @@ using Xunit;
 static class Play
 {
 	public static StringWriter output;
+	static readonly string folder = Path.Combine(Path.GetTempPath(), "spaceshooter-tests");
 
-	// A new run, with its own data folder holding this high-score file, if any.
+	// A new run, with an empty data folder but for this high-score file, if any.
 	public static void Start(byte[] highscores = null)
 	{
-		string folder = Path.Combine(Path.GetTempPath(), "spaceshooter-" + Path.GetRandomFileName());
+		if (Directory.Exists(folder)) {
+			Directory.Delete(folder, true);
+		}
 		Directory.CreateDirectory(folder);
 		if (highscores != null) {
 			File.WriteAllBytes(Path.Combine(folder, "highscoreinfo.dat"), highscores);
