@@ -75,7 +75,7 @@ namespace UnityEngine
 		internal static readonly List<Timer> timers = new List<Timer>();
 		static readonly List<KeyValuePair<GameObject, double>> doomed = new List<KeyValuePair<GameObject, double>>();
 		static readonly Dictionary<string, Action> scenes = new Dictionary<string, Action>();
-		static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
+		static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
 		static readonly HashSet<string> errors = new HashSet<string>();
 		static HashSet<long> touching = new HashSet<long>();
 		internal static string next;
@@ -388,7 +388,7 @@ namespace UnityEngine
 
 		static void Send(MonoBehaviour m, string method, object arg = null)
 		{
-			string key = m.GetType().FullName + "." + method;
+			(Type, string) key = (m.GetType(), method);
 			if (!methods.TryGetValue(key, out MethodInfo info)) {
 				info = m.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 				methods[key] = info;
@@ -397,7 +397,7 @@ namespace UnityEngine
 				return;
 			}
 			try {
-				info.Invoke(m, info.GetParameters().Length == 0 ? null : new object[] { arg });
+				info.Invoke(m, arg == null ? null : new object[] { arg });
 			} catch (TargetInvocationException e) {
 				Report(m, method, e.InnerException);
 			}

@@ -159,10 +159,7 @@ namespace UnityEngine
 		}
 	}
 
-	public class Coroutine
-	{
-		internal IEnumerator routine;
-	}
+	public class Coroutine { }
 
 	public class WaitForSeconds
 	{
@@ -178,7 +175,7 @@ namespace UnityEngine
 		public Coroutine StartCoroutine(IEnumerator routine)
 		{
 			Engine.Step(new Engine.Timer { owner = this, routine = routine });
-			return new Coroutine { routine = routine };
+			return new Coroutine();
 		}
 
 		public void StopCoroutine(IEnumerator routine) { Engine.Cancel(t => t.owner == this && t.routine == routine); }
