@@ -145,7 +145,6 @@ public static class Scenes
 		r.semiUFO13 = SemiUFO("semiUFO13", 40, 3);
 		r.semiUFO2 = SemiUFO("semiUFO2", 50, 4);
 		r.semiUFO23 = SemiUFO("semiUFO23", 60, 5);
-		r.finalUFO = FinalUFO(r);
 		r.bnThienthach = Formation<BNThienThach>(true, q => q.star = Star(), -2f, 0f, 2f);
 		r.bnQuaivat1opera = Formation<BNQuaivat1>(true, q => {
 			q.star = Star();
@@ -187,6 +186,7 @@ public static class Scenes
 		r.qv3BaoveBlue = Qv3Bonus(Quaivat3<Quaivat3Blue>());
 		r.qv3BaoveYellow = Qv3Bonus(Quaivat3<Quaivat3Yellow>());
 		r.qv3BaoveRed = Qv3Bonus(Quaivat3<Quaivat3Red>());
+		r.finalUFO = FinalUFO(r);
 	}
 
 	static GameObject Diabay1Opera()

@@ -45,4 +45,18 @@ public class BossTests
 		Play.Run("wait 4");
 		Assert.NotNull(Play.Live<NamePlayer>());
 	}
+
+	[Fact]
+	public void TheFinalBossUnder240HpSendsAShieldCarrierThenSaucers()
+	{
+		Play.StartGame();
+		Play.Spawn(Play.Enemies.finalUFO, 0f, 17f);
+		Play.Run("wait 1");
+		FinalUFO.hp = 239;
+		Play.Run("wait 0.1");
+		Assert.Equal(1, Play.Count("Diabay2Bonus"));
+		Assert.Equal(0, Play.Count("Diabay2Opera"));
+		Play.Run("wait 1.3");
+		Assert.Equal(1, Play.Count("Diabay2Opera"));
+	}
 }
