@@ -110,7 +110,7 @@ public static class Host
 		}
 	}
 
-	static T Find<T>() where T : Component
+	public static T Find<T>() where T : Component
 	{
 		return Engine.Live().SelectMany(g => g.GetComponents<T>()).FirstOrDefault();
 	}

@@ -45,7 +45,7 @@ static class Play
 
 	public static T Live<T>() where T : Component
 	{
-		return Engine.Live().SelectMany(g => g.GetComponents<T>()).FirstOrDefault();
+		return Host.Find<T>();
 	}
 
 	public static int Count<T>() where T : Component

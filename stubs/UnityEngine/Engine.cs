@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine itself, not Unity's code: it keeps the objects in play, runs
-// fixed frames of 1/60 s, scripts' messages, coroutines and invokes, one-unit trigger boxes, input,
+// fixed frames of 1/60 s, scripts' messages, coroutines and invokes, trigger boxes, input,
 // time, and scenes that the host program registers by name. No renderer, no audio device.
 using System;
 using System.Collections;
@@ -128,14 +128,6 @@ namespace UnityEngine
 		public static List<GameObject> Live()
 		{
 			return objects.FindAll(g => !g.destroyed && g.activeInHierarchy);
-		}
-
-		public static void Run(float seconds)
-		{
-			int frames = (int)Math.Round(seconds / frameTime);
-			for (int i = 0; i < frames && !quit; i++) {
-				Frame();
-			}
 		}
 
 		public static void Frame()
