@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -96,6 +98,22 @@ public class GameTests
 		Play.Run("click Menu", "wait 0.1");
 		Assert.Equal("menu", Engine.scene);
 		Assert.Equal(1f, Time.timeScale);
+	}
+
+	[Fact]
+	public void EnemiesThatSteerByTheShipFlyOnWithoutAnErrorOnceItIsLost()
+	{
+		StringWriter errors = new StringWriter();
+		Console.SetError(errors);
+		Play.StartGame();
+		Play.Spawn(Play.Enemies.finalUFO, 0f, 17f);
+		Play.Spawn(Play.Enemies.diabay3opera, 3f, 0f);
+		Play.Spawn(Play.Enemies.diabay3Baove, -3f, 0f);
+		Play.Shoot();
+		Assert.Null(Play.Ship);
+		Play.Run("wait 3.5");
+		Assert.Equal(0, Play.Count<Diabay3Opera>() + Play.Count<Diabay3Bonus>());
+		Assert.Equal("", errors.ToString());
 	}
 
 	[Fact]

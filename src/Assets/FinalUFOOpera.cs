@@ -55,6 +55,9 @@ void Update () {
 	}
 	
 	gPlayer = GameObject.FindGameObjectWithTag ("player");
+	if (gPlayer == null) {
+		return;
+	}
 	
 	if (FinalUFO.hp >= 240) {
 		a = Vector3.Distance(transform.position, new Vector3(gPlayer.transform.position.x, gPlayer.transform.position.y + 5f, 0f ));

@@ -22,11 +22,11 @@ public class Diabay3Opera : MonoBehaviour {
 		}
 		a.transform.position += new Vector3 (0f, -5 * Time.deltaTime, 0f);
 		gPlayer = GameObject.FindGameObjectWithTag ("player");
-		if(transform.position.y >gPlayer.transform.position.y){
+		if(gPlayer != null && transform.position.y >gPlayer.transform.position.y){
 			transform.LookAt (new Vector3(gPlayer.transform.position.x,a.transform.position.y,0f));
 			transform.Translate (new Vector3 (0f, 0f, 5 * Time.deltaTime));
 		}
-		if (transform.position.y<=gPlayer.transform.position.y) {
+		if (gPlayer == null || transform.position.y<=gPlayer.transform.position.y) {
 			transform.position +=new Vector3(0f,-5*Time.deltaTime,0f);
 		}
 		if (transform.position.y < -15) {
