@@ -42,8 +42,9 @@ public static class Host
 				Frames(float.Parse(words[1]));
 				break;
 			case "hold":
+				float holding = float.Parse(words[2]);
 				Engine.Hold(Key(words[1]));
-				Frames(float.Parse(words[2]));
+				Frames(holding);
 				Engine.Release(Key(words[1]));
 				break;
 			case "press":
@@ -53,8 +54,9 @@ public static class Host
 				Frames(Engine.frameTime);
 				break;
 			case "touch":
+				float touching = float.Parse(words[3]);
 				Engine.Touch(float.Parse(words[1]), float.Parse(words[2]));
-				Frames(float.Parse(words[3]));
+				Frames(touching);
 				Engine.EndTouch();
 				break;
 			case "click":

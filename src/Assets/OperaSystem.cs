@@ -15,6 +15,7 @@ public GameObject congratulation;
 public GameObject firework;
 
 public static bool finish;
+private IEnumerator finishtime;
 
 	
 	// Use this for initialization
@@ -33,13 +34,16 @@ public static bool finish;
 			opera = false;
 			StartCoroutine (time());
 			Instantiate(gameover, new Vector3(0.5f, 1.5f, 0f), Quaternion.identity);
-			StopCoroutine (time2 ());
+			if (finishtime != null) {
+				StopCoroutine (finishtime);
+			}
 		}
 		
 		
 		if (finish) {
 			finish = false;
-			StartCoroutine (time2());
+			finishtime = time2 ();
+			StartCoroutine (finishtime);
 		}
 
 	}

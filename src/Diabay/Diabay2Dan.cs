@@ -11,7 +11,9 @@ public class Diabay2Dan : MonoBehaviour {
 	
 	void Update () {
 		g = GameObject.FindGameObjectWithTag("player");
-		transform.LookAt (g.transform);
+		if (g != null) {
+			transform.LookAt (g.transform);
+		}
 	}
 	
 	IEnumerator timedan(){

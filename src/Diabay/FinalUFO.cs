@@ -24,6 +24,7 @@ public class FinalUFO : MonoBehaviour {
 	bool opera2;
 	bool opera3;
 	bool opera4;
+	bool opera5;
 	public GameObject score000;
 	void Start () {
 		hp =280;
@@ -56,7 +57,8 @@ public class FinalUFO : MonoBehaviour {
 		if (col.tag == "dbomb") {
 						hp -= 3;
 						hpblood -= 0.2678f;
-			if(hp<=0){
+			if(hp<=0 && !opera5){
+				opera5 = true;
 				Destroy (gameObject);
 				OperaSystem.score += 1000;
 				SoundSource.playaudio.exbigAudio ();
@@ -69,7 +71,8 @@ public class FinalUFO : MonoBehaviour {
 		if (col.tag == "d3") {
 						hp --;
 				hpblood -= 0.0892f;
-						if (hp <= 0) {
+						if (hp <= 0 && !opera5) {
+				opera5 = true;
 								Destroy (gameObject);
 				OperaSystem.score += 1000;
 				SoundSource.playaudio.exbigAudio ();
@@ -83,7 +86,8 @@ public class FinalUFO : MonoBehaviour {
 			Destroy (col.gameObject);
 			hp --;
 			hpblood -= 0.0892f;
-			if (hp <= 0) {
+			if (hp <= 0 && !opera5) {
+				opera5 = true;
 				Destroy (gameObject);
 				OperaSystem.score += 1000;
 				SoundSource.playaudio.exbigAudio ();

@@ -11,6 +11,8 @@ public class BNQuaivat1 : MonoBehaviour
 
 		public static int a;
 
+		private bool opera;
+
 		// Use this for initialization
 		void Start ()
 		{
@@ -30,7 +32,8 @@ public class BNQuaivat1 : MonoBehaviour
 		
 		void OnTriggerEnter (Collider col)
 		{
-				if (col.tag == "d1") {
+				if (col.tag == "d1" && !opera) {
+						opera = true;
 						Destroy (gameObject);
 			
 						Destroy (col.gameObject);
@@ -46,7 +49,8 @@ public class BNQuaivat1 : MonoBehaviour
 								Instantiate (star, transform.position, star.transform.rotation);
 						}
 				}
-				if (col.tag == "d3" || col.tag == "dbomb") {
+				if ((col.tag == "d3" || col.tag == "dbomb") && !opera) {
+						opera = true;
 						Destroy (gameObject);
 			
 						OperaSystem.score += 10;
@@ -61,7 +65,8 @@ public class BNQuaivat1 : MonoBehaviour
 						}
 				}
 		
-				if (col.tag == "player" && Player.opera2) {
+				if (col.tag == "player" && Player.opera2 && !opera) {
+						opera = true;
 						Destroy (gameObject);
 			
 						OperaSystem.score += 10;

@@ -12,6 +12,8 @@ public class BNThienThach : MonoBehaviour {
 
 	public static int c;
 
+	private bool opera;
+
 	// Use this for initialization
 	void Start () {
 		c = 3;
@@ -28,7 +30,8 @@ public class BNThienThach : MonoBehaviour {
 
 	void OnTriggerEnter (Collider col)
 	{
-		if(col.tag == "d1"){
+		if(col.tag == "d1" && !opera){
+			opera = true;
 			Destroy(gameObject);
 				
 			Destroy(col.gameObject);
@@ -45,7 +48,8 @@ public class BNThienThach : MonoBehaviour {
 			}
 		}
 		
-		if(col.tag == "d3" || col.tag == "dbomb"){
+		if((col.tag == "d3" || col.tag == "dbomb") && !opera){
+			opera = true;
 			Destroy(gameObject);
 				
 			OperaSystem.score +=10;
@@ -61,7 +65,8 @@ public class BNThienThach : MonoBehaviour {
 			
 		}
 		
-		if(col.tag == "player" && Player.opera2){
+		if(col.tag == "player" && Player.opera2 && !opera){
+			opera = true;
 			Destroy(gameObject);
 				
 			OperaSystem.score +=10;

@@ -27,7 +27,7 @@ public class Quaivat3Opera : MonoBehaviour
 		if (gPlayer != null)
 			a = Vector3.Distance (this.transform.position, gPlayer.transform.position);
 
-		if (gPlayer != null && a < 6) 
+		if (gPlayer != null && a < 6 && g != null) 
 		{
 			if (this.transform.position.y > gPlayer.transform.position.y && opera == true) 
 			{
