@@ -9,7 +9,7 @@ public class Quaivat1OperaPurple : MonoBehaviour {
 	private float a;
 	
 	private void  Start (){
-		g = (GameObject)Instantiate(quaivat1, transform.position, quaivat1.transform.rotation);
+		g = Instantiate(quaivat1, transform.position, quaivat1.transform.rotation);
 		InvokeRepeating("DanEnemy4Random", Random.Range(0.8f, 1.7f), 1.5f);
 	}
 	

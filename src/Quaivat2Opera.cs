@@ -26,7 +26,7 @@ public class Quaivat2Opera : MonoBehaviour {
 		if(!opera){
 			transform.rotation = Quaternion.Euler(-35f,90f,0);
 		}
-		g = (GameObject)Instantiate(quaivat2, transform.position, quaivat2.transform.rotation);
+		g = Instantiate(quaivat2, transform.position, quaivat2.transform.rotation);
 	}
 	
 	void  Update (){

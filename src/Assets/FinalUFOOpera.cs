@@ -31,7 +31,7 @@ public GameObject diabay2Baove;
 // Use this for initialization
 void Start () {
 	
-	g = Instantiate (finalufo, transform.position, finalufo.transform.rotation) as GameObject;
+	g = Instantiate (finalufo, transform.position, finalufo.transform.rotation);
 }
 
 // Update is called once per frame

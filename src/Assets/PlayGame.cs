@@ -21,7 +21,7 @@ public class PlayGame : MonoBehaviour {
 		}
 		if(transform.position.x<=0 && opera == false)
 		{
-			transform.position = new Vector3((0f),-4f,-15f);
+			transform.position = new Vector3(0f,-4f,-15f);
 			gameObject.GetComponent<BoxCollider>().enabled = true;
 		}
 		if(opera==true)

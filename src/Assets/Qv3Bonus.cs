@@ -7,8 +7,8 @@ public class Qv3Bonus : MonoBehaviour {
     GameObject g, gPlayer, g2;
     private void Start()
     {
-        g = (GameObject)Instantiate(quaivat3, transform.position, quaivat3.transform.rotation);
-        g2 = (GameObject)Instantiate(imagebonus, transform.position + new Vector3(0, -0.12f, 0), imagebonus.transform.rotation);
+        g = Instantiate(quaivat3, transform.position, quaivat3.transform.rotation);
+        g2 = Instantiate(imagebonus, transform.position + new Vector3(0, -0.12f, 0), imagebonus.transform.rotation);
 
 
     }

@@ -6,7 +6,7 @@ public class Diabay12Opera : MonoBehaviour {
 	public bool opera;
 	void Start () {
 		opera = false;
-		g=(GameObject)Instantiate (diabay1, transform.position, diabay1.transform.rotation);
+		g=Instantiate (diabay1, transform.position, diabay1.transform.rotation);
 	}
 
 	void Update () {

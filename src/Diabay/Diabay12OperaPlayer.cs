@@ -5,7 +5,7 @@ public class Diabay12OperaPlayer : MonoBehaviour {
 	GameObject g;
 	GameObject gPlayer;
 	void Start () {
-		g=(GameObject)Instantiate (diabay12opera, transform.position, transform.rotation);
+		g=Instantiate (diabay12opera, transform.position, transform.rotation);
 	}
 
 	void Update () {

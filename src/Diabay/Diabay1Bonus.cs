@@ -18,8 +18,8 @@ public class Diabay1Bonus : MonoBehaviour {
 			position = false;
 		}
 		y = 7;
-		g=(GameObject)Instantiate (diabay1, transform.position, diabay1.transform.rotation);
-		g2= (GameObject)Instantiate (imagebonus, transform.position, imagebonus.transform.rotation);
+		g=Instantiate (diabay1, transform.position, diabay1.transform.rotation);
+		g2= Instantiate (imagebonus, transform.position, imagebonus.transform.rotation);
 		InvokeRepeating("postime",0f,0.65f);
 	}
 

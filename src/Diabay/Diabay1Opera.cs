@@ -15,7 +15,7 @@ public class Diabay1Opera : MonoBehaviour {
 			position = false;
 		}
 		y = 7f;
-		g=(GameObject)Instantiate (diabay1, transform.position, diabay1.transform.rotation);
+		g=Instantiate (diabay1, transform.position, diabay1.transform.rotation);
 		InvokeRepeating("postime",0f,0.65f);
 	}
 	

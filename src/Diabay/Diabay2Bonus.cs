@@ -18,8 +18,8 @@ public class Diabay2Bonus : MonoBehaviour {
 			position = false;
 		}
 		y = 6f;
-		g=(GameObject)Instantiate (diabay2, transform.position, diabay2.transform.rotation);
-		g2= (GameObject)Instantiate (imagebonus, new Vector3(transform.position.x,transform.position.y+0.23f,0f), imagebonus.transform.rotation);
+		g=Instantiate (diabay2, transform.position, diabay2.transform.rotation);
+		g2= Instantiate (imagebonus, new Vector3(transform.position.x,transform.position.y+0.23f,0f), imagebonus.transform.rotation);
 		InvokeRepeating("postime",0f,0.65f);
 	}
 	

@@ -15,7 +15,7 @@ public class Diabay2Opera : MonoBehaviour {
 			position = false;
 		}
 		y = 6;
-		g=(GameObject)Instantiate (diabay2, transform.position, diabay2.transform.rotation);
+		g=Instantiate (diabay2, transform.position, diabay2.transform.rotation);
 		InvokeRepeating("postime",0f,0.65f);
 	}
 	

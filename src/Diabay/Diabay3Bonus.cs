@@ -10,10 +10,10 @@ public class Diabay3Bonus : MonoBehaviour {
 	GameObject gPlayer;
 	GameObject g2;
 	void Start () {
-		a = (GameObject)Instantiate (a, transform.position, Quaternion.identity);
-		g=(GameObject)Instantiate (diabay3, transform.position, diabay3.transform.rotation);
+		a = Instantiate (a, transform.position, Quaternion.identity);
+		g=Instantiate (diabay3, transform.position, diabay3.transform.rotation);
 		InvokeRepeating("DanEnemy2Random",Random.Range(1.2f,2.1f),1.4f);
-		g2= (GameObject)Instantiate (imagebonus, new Vector3(transform.position.x,transform.position.y+0.08f,0f), imagebonus.transform.rotation);
+		g2= Instantiate (imagebonus, new Vector3(transform.position.x,transform.position.y+0.08f,0f), imagebonus.transform.rotation);
 	}
 		
 	void Update () {

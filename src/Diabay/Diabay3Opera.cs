@@ -7,8 +7,8 @@ public class Diabay3Opera : MonoBehaviour {
 	GameObject g;
 	GameObject gPlayer;
 	void Start () {
-		a = (GameObject)Instantiate (a, transform.position, Quaternion.identity);
-		g=(GameObject)Instantiate (diabay3, transform.position, diabay3.transform.rotation);
+		a = Instantiate (a, transform.position, Quaternion.identity);
+		g=Instantiate (diabay3, transform.position, diabay3.transform.rotation);
 		InvokeRepeating("DanEnemy2Random",Random.Range(1.2f,2.1f),1.4f);
 	}
 	

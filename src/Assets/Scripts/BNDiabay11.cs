@@ -21,7 +21,7 @@ public class BNDiabay11 : MonoBehaviour
 		{
 				position = true;
 				y = 4;
-				g = (GameObject)Instantiate (diabay1, transform.position, diabay1.transform.rotation);
+				g = Instantiate (diabay1, transform.position, diabay1.transform.rotation);
 				InvokeRepeating ("postime", 0f, 1.2f);
 		}
 	

@@ -35,7 +35,7 @@ public class BNQuaivatLeftRight : MonoBehaviour
 						transform.rotation = Quaternion.Euler (-35f, 90, 0);
 				}
 
-				g = (GameObject)Instantiate (quaivat2, transform.position, quaivat2.transform.rotation);
+				g = Instantiate (quaivat2, transform.position, quaivat2.transform.rotation);
 				InvokeRepeating ("DanEnemy3Random", 0.7f, 1.8f);
 		}
 		

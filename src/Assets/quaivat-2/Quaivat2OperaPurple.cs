@@ -28,7 +28,7 @@ public class Quaivat2OperaPurple : MonoBehaviour
 		{
 			this.transform.rotation = Quaternion.Euler (-35,90,0); 
 		}
-		g = (GameObject)Instantiate (quaivat2, this.transform.position,quaivat2.transform.rotation) as GameObject;  
+		g = Instantiate (quaivat2, this.transform.position,quaivat2.transform.rotation);  
 	}
 
 	void Update () 

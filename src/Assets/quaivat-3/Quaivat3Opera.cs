@@ -10,7 +10,7 @@ public class Quaivat3Opera : MonoBehaviour
 	void Start () 
 	{
 		opera = true;
-		g = (GameObject)Instantiate (quaivat3, this.transform.position,quaivat3.transform.rotation )as GameObject; 
+		g = Instantiate (quaivat3, this.transform.position,quaivat3.transform.rotation ); 
 	}
 	void Update () 
 	{

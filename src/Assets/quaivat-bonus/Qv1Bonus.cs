@@ -8,8 +8,8 @@ public class Qv1Bonus : MonoBehaviour
 
 	void Start () 
 	{
-		g = (GameObject)Instantiate (quaivat1, this.transform.position,quaivat1.transform.rotation )as GameObject; 
-		g2 = (GameObject)Instantiate (imagebonus, this.transform.position,imagebonus.transform.rotation); 
+		g = Instantiate (quaivat1, this.transform.position,quaivat1.transform.rotation ); 
+		g2 = Instantiate (imagebonus, this.transform.position,imagebonus.transform.rotation); 
 		InvokeRepeating ("DanEnemy4Random", Random.Range(0.8f,1.7f), 1.5f); 
 	}
 

@@ -28,8 +28,8 @@ public class Qv2Bonus : MonoBehaviour
 		{
 			this.transform.rotation = Quaternion.Euler (-35,90,0); 
 		}
-		g = (GameObject)Instantiate (quaivat2, this.transform.position,quaivat2.transform.rotation) as GameObject; 
-		g2 = (GameObject)Instantiate (imagebonus, new Vector3 (this.transform.position.x, this.transform.position.y -0.21f,0),imagebonus.transform.rotation); 
+		g = Instantiate (quaivat2, this.transform.position,quaivat2.transform.rotation); 
+		g2 = Instantiate (imagebonus, new Vector3 (this.transform.position.x, this.transform.position.y -0.21f,0),imagebonus.transform.rotation); 
 	}
 
 	void Update () 
