@@ -114,22 +114,13 @@ private bool opera = true;
 									   "/highscoreinfo.dat");
 		BinaryWriter bw = new BinaryWriter(file);
 		
-		PlayerData data = new PlayerData();
-		data.a = a;
-		data.b = b;
-		data.c = c;
-		data.a2 = a2;
-		data.b2 = b2;
-		data.c2 = c2;
-		data.n2 = n2;
-
-		bw.Write (data.a);
-		bw.Write (data.b);
-		bw.Write (data.c);
-		bw.Write (data.n2);
-		bw.Write (data.a2 ?? "");
-		bw.Write (data.b2 ?? "");
-		bw.Write (data.c2 ?? "");
+		bw.Write (a);
+		bw.Write (b);
+		bw.Write (c);
+		bw.Write (n2);
+		bw.Write (a2 ?? "");
+		bw.Write (b2 ?? "");
+		bw.Write (c2 ?? "");
 		bw.Close();
 	}
 	public void Load() {
