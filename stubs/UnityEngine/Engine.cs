@@ -95,6 +95,7 @@ namespace UnityEngine
 			now = 0;
 			frame = 0;
 			Time.timeScale = 1f;
+			errors.Clear();
 			Input.held.Clear();
 			Input.released.Clear();
 			Input.touches.Clear();
